@@ -84,7 +84,7 @@ namespace WindowsApplication1
 		{
 			Nemo.Set_BackBuffer_ClearColor(System.Convert.ToInt32((int)(-12312112.0f)));
 			
-			while (!Nemo.Get_KeyPress(NEMO_KEY_CONST.NEMO_KEY_ESCAPE))
+			while (!IsDisposed && !Nemo.Get_KeyPress(NEMO_KEY_CONST.NEMO_KEY_ESCAPE))
 			{
 				Nemo.Begin3D(-1);
 					Mesh.Render();
