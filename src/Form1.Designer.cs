@@ -82,7 +82,7 @@ namespace WindowsApplication1
 		
 		private void GameLoop()
 		{
-			Nemo.Set_BackBuffer_ClearColor(System.Convert.ToInt32((int)(-12312112.0f)));
+			Nemo.Set_BackBuffer_ClearColor(-12312112);
 			
 			while (!IsDisposed && !Nemo.Get_KeyPress(NEMO_KEY_CONST.NEMO_KEY_ESCAPE))
 			{
